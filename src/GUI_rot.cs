@@ -20,7 +20,7 @@ public class GUI_rot : MonoBehaviour
 		draw_startx=wide_GUI-image.width*3/8;
 		draw_starty=height_GUI-image.height*3/8;
 		draw_endx = image.width * 3 / 4;
-		draw_endy = image.width * 3 / 4;
+		draw_endy = image.height * 3 / 4;
 	}
 	void Update()
 	{

@@ -28,6 +28,7 @@ public class SceneTests
         Assert.Equal(75, angle);
         Assert.Equal(new Vector2(Screen.width - 52, 134), pivot);
         Assert.Equal(pivot.x, rect.x + rect.width / 2);
+        Assert.Equal(pivot.y, rect.y + rect.height / 2);
     }
 
     [Fact]
