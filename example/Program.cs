@@ -1,4 +1,4 @@
-// The host's part: builds the scene the scripts expect and runs the commands on standard input.
+// The host's part: builds the scene the scripts expect and runs the commands.
 using System;
 using UnityEngine;
 

@@ -4,7 +4,7 @@ public class GUI_rot : MonoBehaviour
 	public float rotspeed=100;					//rotation speed	
 	private float rotangle;
 	public Texture2D image;						//the image of axis
-	private float wide_GUI=Screen.width-20;
+	private float wide_GUI;
 	private float height_GUI=110;					//create a new axis
 	private float draw_startx;						//the start of the image asix
 	private float draw_starty;	
@@ -13,7 +13,7 @@ public class GUI_rot : MonoBehaviour
 	void Start()
 	{	//read the axis of the image
 		// Pivot sits half the image in from the top-right offset, so it is the image centre.
-		wide_GUI -= image.width / 2;
+		wide_GUI = Screen.width - 20 - image.width / 2;
 		height_GUI += image.height / 2;
 		// Draws at three quarters size, starting three eighths back from the pivot so the image
 		// stays centred on it.

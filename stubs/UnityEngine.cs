@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine and the Android activity: what src/ calls, and knobs for the host.
+// A plain stand-in for the Unity engine and the Android activity: what src/ calls.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -21,7 +21,7 @@ public class GameObject
     public GameObject(string name) { this.name = name; transform = AddComponent<Transform>(); scene.Add(this); }
     public static GameObject Find(string name) => scene.Find(o => o.name == name);
     public T GetComponent<T>() => (T)(object)components.Find(c => c is T);
-    public T AddComponent<T>() where T : Component, new() { var c = new T { gameObject = this }; components.Add(c); return c; }
+    public T AddComponent<T>() where T : Component, new() { Screen.loading = true; var c = new T { gameObject = this }; Screen.loading = false; components.Add(c); return c; }
     public void SendMessage(string methodName, object value = null)
     {
         foreach (var c in components.ToArray())
@@ -41,7 +41,7 @@ public class Transform : Component { public Vector3 position; public Quaternion 
 public class MonoBehaviour : Component { public static void print(object message) => Console.WriteLine(message); }
 
 public static class Time { public static float deltaTime; }
-public static class Screen { public static int width = 800; }
+public static class Screen { public static bool loading; public static int width => loading ? throw new Exception("not in a constructor") : 800; }
 public static class Input
 {
     public static KeyCode released;  // the key released in this frame
