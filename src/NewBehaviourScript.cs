@@ -13,7 +13,7 @@ public class NewBehaviourScript : MonoBehaviour
     RaycastHit hit1;
     RaycastHit hit2;
     Vector3 vec1 = new Vector3(3.1f,0,3.7f);//起点限定（地板范围）
-    Vector3 vec2 = new Vector3(-4.5f,-0,-4);//终点限定（地板范围）
+    Vector3 vec2 = new Vector3(-4.5f,0,-4);//终点限定（地板范围）
 	// Use this for initialization
 	void Start ()
 	{
